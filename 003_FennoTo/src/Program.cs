@@ -99,9 +99,7 @@ namespace FennoTo
 					else
 					{
 						MessageBox.Show("Im ausgewählten Ordner wurde die Datenbank 'etat-db.mdb' nicht gefunden", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
-						// Exit does not stop Main here; the following steps still run against the
-						// missing database.
-						Application.Exit();
+						Environment.Exit(1);
 					}
 				}
 	
