@@ -11,8 +11,7 @@ namespace FennoTo.Tests
         [Fact]
         public void dbpfad_wird_gespeichert_und_gelesen()
         {
-            string ordner = Path.Combine(Path.GetTempPath(), "fennoto-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(ordner);
+            string ordner = testdatenbank.ordner();
             einstellungen.Progpfad = ordner;
             einstellungen.Dbpfad = "/daten/etat";
             einstellungen.dbpfadschreiben();
@@ -26,8 +25,7 @@ namespace FennoTo.Tests
         [Fact]
         public void lizenz_ohne_gueltige_signatur_wird_abgelehnt()
         {
-            string ordner = Path.Combine(Path.GetTempPath(), "fennoto-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(ordner);
+            string ordner = testdatenbank.ordner();
             Assert.False(lizenzdaten.keyfile_lesen(ordner).Lizenzok);
 
             File.WriteAllLines(Path.Combine(ordner, "lizenz.key"), new[] { "Lizenznehmer", Convert.ToBase64String(new byte[256]) });

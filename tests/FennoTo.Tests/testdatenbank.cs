@@ -20,10 +20,16 @@ namespace FennoTo.Tests
         /// </summary>
         public static void erstellen()
         {
-            string ordner = Path.Combine(Path.GetTempPath(), "fennoto-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(ordner);
-            einstellungen.Dbpfad = ordner;
+            einstellungen.Dbpfad = ordner();
             abfrage(".read '" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "etat-db.sql") + "'");
+        }
+
+        /// <summary>
+        /// Legt einen leeren temporären Ordner an
+        /// </summary>
+        public static string ordner()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fennoto-" + Guid.NewGuid().ToString("N"))).FullName;
         }
 
         /// <summary>
