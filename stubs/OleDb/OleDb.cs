@@ -1,15 +1,32 @@
 // Stand-in for System.Data.OleDb with the Jet provider, which Mono does not implement: it hands
 // the Jet SQL of FennoTo on to SQLite through Mono.Data.Sqlite. Only the members FennoTo calls.
+// Text columns are COLLATE NOCASE, and on these connections NOCASE compares as Jet does: without
+// regard to case, umlauts with their base letters.
 using System.Data.Common;
+using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
+    [SqliteFunction(Name = "NOCASE", FuncType = FunctionType.Collation)]
+    class jetvergleich : SqliteFunction
+    {
+        public override int Compare(string param1, string param2)
+        {
+            return string.Compare(param1, param2, CultureInfo.InvariantCulture, CompareOptions.IgnoreCase);
+        }
+    }
+
     public class OleDbConnection
     {
         internal SqliteConnection sqlite;
+
+        static OleDbConnection()
+        {
+            SqliteFunction.RegisterFunction(typeof(jetvergleich));
+        }
 
         public OleDbConnection(string connectionString)
         {
@@ -110,6 +127,10 @@ namespace System.Data.OleDb
             sql = Regex.Replace(sql, @"\bLEFT\s*\(([^,()]+),", "substr($1, 1,", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bLEN\s*\(", "length(", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"@@Identity", "last_insert_rowid()", RegexOptions.IgnoreCase);
+            if (Regex.IsMatch(sql, @"^\s*(create|alter)\s+table\b", RegexOptions.IgnoreCase))
+            {
+                sql = Regex.Replace(sql, @"\btext\s*\(\s*\d+\s*\)", "$0 COLLATE NOCASE", RegexOptions.IgnoreCase);
+            }
             sql = sql.Trim();
             // A closing parenthesis at the end with no opening one is a slip that Jet lets pass.
             if (sql.EndsWith(")") && sql.Split('(').Length < sql.Split(')').Length)

@@ -52,6 +52,19 @@ namespace FennoTo.Tests
         }
 
         [Fact]
+        public void text_wie_jet_ohne_gross_klein_und_umlaute_bei_grundbuchstaben()
+        {
+            testdatenbank.neu();
+            foreach (string name in new[] { "Werkstatt", "labor", "Ärzte", "Apotheke" })
+            {
+                kostenstellendaten.createkostenstelle(new Kostenstelle(name));
+            }
+
+            Assert.Equal(new[] { "Apotheke", "Ärzte", "labor", "unbekannt", "Werkstatt" }, kostenstellendaten.getkostenstellenliste().Select(k => k.Bezeichnung));
+            Assert.False(userdaten.username_isnew("ADMIN"));
+        }
+
+        [Fact]
         public void kstgruppen_anlegen_aendern_loeschen()
         {
             testdatenbank.neu();
