@@ -127,10 +127,7 @@ namespace System.Data.OleDb
             sql = Regex.Replace(sql, @"\bLEFT\s*\(([^,()]+),", "substr($1, 1,", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bLEN\s*\(", "length(", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"@@Identity", "last_insert_rowid()", RegexOptions.IgnoreCase);
-            if (Regex.IsMatch(sql, @"^\s*(create|alter)\s+table\b", RegexOptions.IgnoreCase))
-            {
-                sql = Regex.Replace(sql, @"\btext\s*\(\s*\d+\s*\)", "$0 COLLATE NOCASE", RegexOptions.IgnoreCase);
-            }
+            sql = Regex.Replace(sql, @"\btext\s*\(\s*\d+\s*\)", "$0 COLLATE NOCASE", RegexOptions.IgnoreCase);
             sql = sql.Trim();
             // A closing parenthesis at the end with no opening one is a slip that Jet lets pass.
             if (sql.EndsWith(")") && sql.Split('(').Length < sql.Split(')').Length)
