@@ -54,9 +54,7 @@ namespace FennoTo.etat_klassen
             }
             set
             {
-                // Calls Equals on the current value, so info must be non-null before it is
-                // reassigned.
-                if (!info.Equals(value))
+                if (!Equals(info, value))
                 {
                     info = value;
                     changed = true;
@@ -76,7 +74,7 @@ namespace FennoTo.etat_klassen
             {
                 // user does not override Equals, so this compares references; a separate user
                 // object with the same data still counts as a change.
-                if (!benutzer.Equals(value))
+                if (!Equals(benutzer, value))
                 {
                     benutzer = value;
                     changed = true;

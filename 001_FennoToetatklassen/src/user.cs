@@ -139,7 +139,7 @@ namespace FennoTo.etat_klassen
                 if (value != kostenstellen_verw)
                 {
                     kostenstellen_verw = value;
-                    NotifyPropertyChanged("_kst_verw");
+                    NotifyPropertyChanged("Kostenstellen_verw");
                 }
             }
         }

@@ -10,7 +10,7 @@ namespace FennoTo.etat_dbl
 
         public static void update()
         {
-            OleDbConnection con = einstellungen.con;
+            using OleDbConnection con = einstellungen.con;
             con.Open();
             OleDbCommand olecmd = con.CreateCommand();
             OleDbTransaction tsx = con.BeginTransaction();
@@ -29,7 +29,7 @@ namespace FennoTo.etat_dbl
                 // after the column is added.
                 olecmd.CommandText = "INSERT INTO tbl_kstgruppen (ID, Gruppenbezeichnung) VALUES (0, 'Standard')";
                 olecmd.ExecuteNonQuery();
-                olecmd.CommandText = "ALTER table tbl_kostenstellen add column id_gruppe INT)";
+                olecmd.CommandText = "ALTER table tbl_kostenstellen add column id_gruppe INT";
                 olecmd.ExecuteNonQuery();
                 olecmd.CommandText = "UPDATE tbl_kostenstellen SET id_gruppe = 0";
                 olecmd.ExecuteNonQuery();
@@ -44,7 +44,7 @@ namespace FennoTo.etat_dbl
             }
             if (version <= 2)
             {
-                olecmd.CommandText = "ALTER table tbl_kstgruppen add column kuerzel text(255))";
+                olecmd.CommandText = "ALTER table tbl_kstgruppen add column kuerzel text(255)";
                 olecmd.ExecuteNonQuery();
                 // The short code defaults to the first two characters, e.g. "Standard" becomes
                 // "St".

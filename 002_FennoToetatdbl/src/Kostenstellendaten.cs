@@ -10,8 +10,8 @@ using FennoTo.etat_klassen;
 namespace FennoTo.etat_dbl
 {
     /// <summary>
-    /// All methods share einstellungen.con and open and close it per call, so it must be closed on
-    /// entry.
+    /// Each method opens its own connection from einstellungen.con and disposes it when it returns,
+    /// also after an error.
     /// </summary>
     public static class kostenstellendaten
     {
@@ -23,7 +23,8 @@ namespace FennoTo.etat_dbl
         {
             
                 string mysql = "INSERT INTO tbl_kostenstellen (Bezeichnung,id_gruppe) VALUES (?,?)";
-                OleDbCommand myoledbcommand = new OleDbCommand(mysql, einstellungen.con);
+                using OleDbConnection myoledbconnection = einstellungen.con;
+                OleDbCommand myoledbcommand = new OleDbCommand(mysql, myoledbconnection);
 
                 // Parameterliste leeren
                 myoledbcommand.Parameters.Clear();
@@ -52,7 +53,8 @@ namespace FennoTo.etat_dbl
             if (_kostenstelle.Id != 0)
             {
                 string mysql = "UPDATE tbl_kostenstellen SET Bezeichnung = ?, alt=?, id_gruppe=? WHERE (tbl_kostenstellen.ID = ?)";
-                OleDbCommand myoledbcommand = new OleDbCommand(mysql, einstellungen.con);
+                using OleDbConnection myoledbconnection = einstellungen.con;
+                OleDbCommand myoledbcommand = new OleDbCommand(mysql, myoledbconnection);
 
                 // Parameterliste leeren
                 myoledbcommand.Parameters.Clear();
@@ -87,7 +89,8 @@ namespace FennoTo.etat_dbl
             if (_kostenstelle.Id != 0)
             {
                 string mysql = "DELETE FROM tbl_kostenstellen WHERE (tbl_kostenstellen.ID = ?)";
-                OleDbCommand myoledbcommand = new OleDbCommand(mysql, einstellungen.con);
+                using OleDbConnection myoledbconnection = einstellungen.con;
+                OleDbCommand myoledbcommand = new OleDbCommand(mysql, myoledbconnection);
 
                 // Parameterliste leeren
                 myoledbcommand.Parameters.Clear();
@@ -149,7 +152,8 @@ namespace FennoTo.etat_dbl
             // Current centres (alt false) sort after obsolete ones with alt desc; within each
             // block names are alphabetical.
             string sql = "SELECT ID, bezeichnung,alt, id_gruppe from tbl_kostenstellen order by alt desc, bezeichnung asc";
-            OleDbCommand myoledbcommand = new OleDbCommand(sql, einstellungen.con);
+            using OleDbConnection myoledbconnection = einstellungen.con;
+            OleDbCommand myoledbcommand = new OleDbCommand(sql, myoledbconnection);
 
             myoledbcommand.Connection.Open();
             OleDbDataReader mydatareader = myoledbcommand.ExecuteReader();
@@ -166,8 +170,6 @@ namespace FennoTo.etat_dbl
 
                 kostenstellen.Add(temp_kostenstelle);
             }
-            // The connection is closed only after the reader is exhausted; an exception while
-            // reading leaves it open.
             myoledbcommand.Connection.Close();
             return kostenstellen;
         }

@@ -8,8 +8,8 @@ using System.Windows.Forms;
 namespace FennoTo.etat_dbl
 {
     /// <summary>
-    /// Data access for booking types; every method opens and closes the shared connection in
-    /// einstellungen.con itself, so calls must not nest while it is open.
+    /// Data access for booking types; every method opens its own connection from
+    /// einstellungen.con and disposes it when it returns, also after an error.
     /// </summary>
     public static class buchungsartdaten
     {
@@ -17,7 +17,8 @@ namespace FennoTo.etat_dbl
         {
             List<Buchungsart> _liste = new List<Buchungsart>();
             string _sql = "SELECT ID, Bezeichnung, positiv,standard  from tbl_Buchungsarten";
-            OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+            using OleDbConnection _con = einstellungen.con;
+            OleDbCommand _cmd = new OleDbCommand(_sql, _con);
             _cmd.Connection.Open();
             OleDbDataReader _reader = _cmd.ExecuteReader();
             while (_reader.Read())
@@ -41,7 +42,8 @@ namespace FennoTo.etat_dbl
             // When the new type is the default, all existing rows are cleared first, so at most
             // one row stays flagged standard.
             string _sql = "INSERT INTO tbl_Buchungsarten (Bezeichnung, positiv, standard ) VALUES (?,?,?)";
-            OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+            using OleDbConnection _con = einstellungen.con;
+            OleDbCommand _cmd = new OleDbCommand(_sql, _con);
             _cmd.Connection.Open();
             if (_buchungsart.Standard)
             {
@@ -67,7 +69,8 @@ namespace FennoTo.etat_dbl
             if (_buchungsart.Id > 1)
             {
                 string _sql = "UPDATE tbl_Buchungsarten SET Bezeichnung = ?,positiv=?, standard=?  WHERE (tbl_Buchungsarten.ID = ?)";
-                OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+                using OleDbConnection _con = einstellungen.con;
+                OleDbCommand _cmd = new OleDbCommand(_sql, _con);
                 _cmd.Parameters.Clear();
                 _cmd.Parameters.AddWithValue("Bezeichnung", _buchungsart.Bezeichnung);
                 _cmd.Parameters.AddWithValue("positiv", _buchungsart.Positiv);
@@ -103,7 +106,8 @@ namespace FennoTo.etat_dbl
             if (_buchungsart.Id > 1)
             {
                 string _sql = "SELECT COUNT(*) AS anzahl FROM tbl_Buchungen WHERE (id_Buchungsart = ?)";
-                OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+                using OleDbConnection _con = einstellungen.con;
+                OleDbCommand _cmd = new OleDbCommand(_sql, _con);
                 _cmd.Parameters.Clear();
                 _cmd.Parameters.AddWithValue("ID", _buchungsart.Id);
                 _cmd.Connection.Open();

@@ -19,7 +19,8 @@ namespace FennoTo.etat_dbl
             List<Buchung> _liste = new List<Buchung>();
             string _sql = @"SELECT ID, id_Kostenstelle, id_Buchungsart, Datum, virtuelle_Buchung, Bezeichnung, Betrag
                           FROM tbl_Buchungen ORDER BY Datum";
-            OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+            using OleDbConnection _con = einstellungen.con;
+            OleDbCommand _cmd = new OleDbCommand(_sql, _con);
             _cmd.Connection.Open();
             OleDbDataReader _reader = _cmd.ExecuteReader();
 
@@ -45,7 +46,8 @@ namespace FennoTo.etat_dbl
             {
                 string _sql = @"INSERT INTO tbl_Buchungen (id_Kostenstelle, id_Buchungsart, Datum, virtuelle_Buchung, Bezeichnung, Betrag)
                         VALUES (?, ?, ?, ?, ?, ?)";
-                OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+                using OleDbConnection _con = einstellungen.con;
+                OleDbCommand _cmd = new OleDbCommand(_sql, _con);
                 _cmd.Parameters.Clear();
                 _cmd.Parameters.AddWithValue("id_Kostenstelle",_buchung.Kostenstelle.Id);
                 _cmd.Parameters.AddWithValue("id_Buchungsart", _buchung.Buchungsart.Id);
@@ -63,7 +65,8 @@ namespace FennoTo.etat_dbl
                 string _sql = @"UPDATE tbl_Buchungen 
                         SET id_Kostenstelle = ?, id_Buchungsart = ?, Datum = ?, virtuelle_Buchung = ?, Bezeichnung = ?, Betrag = ?
                         WHERE (tbl_Buchungen.ID = ?)";
-                OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+                using OleDbConnection _con = einstellungen.con;
+                OleDbCommand _cmd = new OleDbCommand(_sql, _con);
                 _cmd.Parameters.Clear();
                 _cmd.Parameters.AddWithValue("id_Kostenstelle", _buchung.Kostenstelle.Id);
                 _cmd.Parameters.AddWithValue("id_Buchungsart", _buchung.Buchungsart.Id);
@@ -79,7 +82,8 @@ namespace FennoTo.etat_dbl
             public static void deletebuchung(Buchung _buchung)
             {
                 string _sql = "DELETE FROM tbl_Buchungen WHERE (ID = ?)";
-                OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+                using OleDbConnection _con = einstellungen.con;
+                OleDbCommand _cmd = new OleDbCommand(_sql, _con);
                 _cmd.Parameters.Clear();
                 _cmd.Parameters.AddWithValue("ID", _buchung.Id);
                 _cmd.Connection.Open();

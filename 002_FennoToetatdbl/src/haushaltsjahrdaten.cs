@@ -18,7 +18,8 @@ namespace FennoTo.etat_dbl
             List<haushaltsjahr> _hh_list = new List<haushaltsjahr>();
             // Ordered by Start then Ende, so the returned list is chronological.
             string _sql = "SELECT ID, Bezeichnung, Start, Ende FROM tbl_Haushaltsjahr ORDER BY Start, Ende";
-            OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);                   
+            using OleDbConnection _con = einstellungen.con;
+            OleDbCommand _cmd = new OleDbCommand(_sql, _con);                   
             _cmd.Connection.Open();
             OleDbDataReader _reader = _cmd.ExecuteReader();
             while (_reader.Read())
@@ -88,7 +89,7 @@ namespace FennoTo.etat_dbl
             string _sql_update_hhj = "UPDATE tbl_Haushaltsjahr SET Bezeichnung = ?, Start = ?, Ende = ? WHERE (tbl_Haushaltsjahr.ID = ?)";
             string _sql_create_etat = "INSERT INTO tbl_Etat (id_Haushaltsjahr, id_kostenstelle, Summe) VALUES (?, ?, ?)";
             string _sql_update_etat = "UPDATE tbl_Etat SET Summe = ? WHERE (tbl_Etat.id_Haushaltsjahr = ?) AND (tbl_Etat.id_kostenstelle = ?)";
-            OleDbConnection _con = einstellungen.con;
+            using OleDbConnection _con = einstellungen.con;
             _con.Open();
             OleDbCommand _cmd = _con.CreateCommand();
             OleDbTransaction _tran = _con.BeginTransaction();

@@ -14,7 +14,8 @@ namespace FennoTo.etat_dbl
         public static void createkstgruppe(Kstgruppe _kostenstelle)
         {
             string _sql = "INSERT INTO tbl_kstgruppen (Gruppenbezeichnung,kuerzel) VALUES (?,?)";
-            OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+            using OleDbConnection _con = einstellungen.con;
+            OleDbCommand _cmd = new OleDbCommand(_sql, _con);
             _cmd.Parameters.Clear();
             _cmd.Parameters.AddWithValue("Gruppenbezeichnung", _kostenstelle.Bezeichnung);
             _cmd.Parameters.AddWithValue("kuerzel", _kostenstelle.Kuerzel);
@@ -29,7 +30,8 @@ namespace FennoTo.etat_dbl
             if (_kostenstelle.Id != 0)
             {
                 string _sql = "UPDATE tbl_kstgruppen SET Gruppenbezeichnung = ?,kuerzel=? WHERE (tbl_kstgruppen.ID = ?)";
-                OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+                using OleDbConnection _con = einstellungen.con;
+                OleDbCommand _cmd = new OleDbCommand(_sql, _con);
                 _cmd.Parameters.Clear();
                 _cmd.Parameters.AddWithValue("Gruppenbezeichnung", _kostenstelle.Bezeichnung);
                 _cmd.Parameters.AddWithValue("kuerzel", _kostenstelle.Kuerzel);
@@ -50,7 +52,8 @@ namespace FennoTo.etat_dbl
             if (_kostenstelle.Id != 0)
             {
                 string _sql = "DELETE FROM tbl_kstgruppen WHERE (tbl_kstgruppen.ID = ?)";
-                OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+                using OleDbConnection _con = einstellungen.con;
+                OleDbCommand _cmd = new OleDbCommand(_sql, _con);
                 _cmd.Parameters.Clear();
                 _cmd.Parameters.AddWithValue("ID", _kostenstelle.Id);
                 _cmd.Connection.Open();
@@ -89,7 +92,8 @@ namespace FennoTo.etat_dbl
             List<Kstgruppe> _liste = new List<Kstgruppe>();
             // Sorted ascending by name, so group 0 is not necessarily first.
             string _sql = "SELECT ID, Gruppenbezeichnung,kuerzel from tbl_kstgruppen order by  Gruppenbezeichnung asc";
-            OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+            using OleDbConnection _con = einstellungen.con;
+            OleDbCommand _cmd = new OleDbCommand(_sql, _con);
             _cmd.Connection.Open();
             OleDbDataReader _reader = _cmd.ExecuteReader();
             while (_reader.Read())

@@ -26,7 +26,8 @@ namespace FennoTo.etat_dbl
         {
             BindingList<user> _liste = new BindingList<user>();
             string _sql = "SELECT ID, Benutzername, admin, etatsverwalten FROM tbl_user ORDER BY Benutzername";
-            OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+            using OleDbConnection _con = einstellungen.con;
+            OleDbCommand _cmd = new OleDbCommand(_sql, _con);
             _cmd.Connection.Open();
             OleDbDataReader _reader = _cmd.ExecuteReader();
             while (_reader.Read())
@@ -41,7 +42,8 @@ namespace FennoTo.etat_dbl
         {
             Boolean retu = false;
             string _sql = "SELECT COUNT(*) AS Anzahlgefunden FROM tbl_user WHERE (ID = ?) AND (pwhash = ?)";
-            OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+            using OleDbConnection _con = einstellungen.con;
+            OleDbCommand _cmd = new OleDbCommand(_sql, _con);
             // OleDb binds parameters by position, not by name, so the order of Add calls must
             // follow the question marks.
             OleDbParameter _par_1 = new OleDbParameter("ID", userid);
@@ -58,7 +60,8 @@ namespace FennoTo.etat_dbl
         {
             Boolean retu = false;
             string _sql = "UPDATE tbl_user SET pwhash = ? WHERE (ID = ?)";
-            OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+            using OleDbConnection _con = einstellungen.con;
+            OleDbCommand _cmd = new OleDbCommand(_sql, _con);
             OleDbParameter _par_1 = new OleDbParameter("ID", userid);
             OleDbParameter _par_2 = new OleDbParameter("pwhash", pwhash.getpwhash(pwdneu));
             // The hash is added before the ID because the SET placeholder comes before the WHERE
@@ -75,7 +78,8 @@ namespace FennoTo.etat_dbl
         {
             Boolean retu = false;
             string _sql = "SELECT LEN(pwhash) AS laenge FROM tbl_user WHERE (ID = ?)";
-            OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+            using OleDbConnection _con = einstellungen.con;
+            OleDbCommand _cmd = new OleDbCommand(_sql, _con);
             OleDbParameter _par_1 = new OleDbParameter("ID", userid);
             _cmd.Parameters.Add(_par_1);
             _cmd.Connection.Open();
@@ -88,7 +92,8 @@ namespace FennoTo.etat_dbl
         public static void createuser(user _benutzer)
         {
             string _sql = "INSERT INTO tbl_user (Benutzername, pwhash, admin, etatsverwalten) VALUES (?, ?, ?, ?)";
-            OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+            using OleDbConnection _con = einstellungen.con;
+            OleDbCommand _cmd = new OleDbCommand(_sql, _con);
             _cmd.Parameters.Add(new OleDbParameter("Benutzername", _benutzer.Username));
             // New users get the hash of an empty string as their password.
             _cmd.Parameters.Add(new OleDbParameter("pwhash", pwhash.getpwhash("")));
@@ -102,7 +107,8 @@ namespace FennoTo.etat_dbl
         {
             // Only the rights are changed here; username and password hash stay as they are.
             string _sql = "UPDATE tbl_user SET admin = ?,  etatsverwalten = ? where ID=?";
-            OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+            using OleDbConnection _con = einstellungen.con;
+            OleDbCommand _cmd = new OleDbCommand(_sql, _con);
             _cmd.Parameters.Add(new OleDbParameter("admin", _benutzer.Admin));
             _cmd.Parameters.Add(new OleDbParameter("etatsverwalten", _benutzer.Kostenstellen_verw));
             _cmd.Parameters.Add(new OleDbParameter("userid", _benutzer.Userid));           
@@ -113,7 +119,8 @@ namespace FennoTo.etat_dbl
         public static void deleteuser(user _benutzer)
         {
             string _sql = "delete from tbl_user where ID=?";
-            OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+            using OleDbConnection _con = einstellungen.con;
+            OleDbCommand _cmd = new OleDbCommand(_sql, _con);
             _cmd.Parameters.Add(new OleDbParameter("userid", _benutzer.Userid));           
             _cmd.Connection.Open();
             _cmd.ExecuteNonQuery();
@@ -123,7 +130,8 @@ namespace FennoTo.etat_dbl
         {
             Boolean retu = false;
             string _sql = "select count(*) as anzahl FROM tbl_user WHERE (Benutzername = ?)";
-            OleDbCommand _cmd = new OleDbCommand(_sql, einstellungen.con);
+            using OleDbConnection _con = einstellungen.con;
+            OleDbCommand _cmd = new OleDbCommand(_sql, _con);
             OleDbParameter _par_1 = new OleDbParameter("Benutzername", username);
             _cmd.Parameters.Add(_par_1);
             _cmd.Connection.Open();

@@ -79,7 +79,7 @@ namespace FennoTo
                 MessageBox.Show(ex.Message+Environment.NewLine+ex.StackTrace+Environment.NewLine+(ex.InnerException != null ? ex.InnerException.Message : "")+Environment.NewLine+ex.Source+Environment.NewLine+(ex.InnerException != null ? ex.InnerException.Source : ""));
                 // Rethrows after showing the details, so the application still terminates with the
                 // error.
-                throw ex; 
+                throw;
                 
             }
         }
@@ -101,6 +101,10 @@ namespace FennoTo
 						MessageBox.Show("Im ausgewählten Ordner wurde die Datenbank 'etat-db.mdb' nicht gefunden", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						Environment.Exit(1);
 					}
+				}
+				else
+				{
+					Environment.Exit(1);
 				}
 	
 			}

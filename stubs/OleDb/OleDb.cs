@@ -19,7 +19,7 @@ namespace System.Data.OleDb
         }
     }
 
-    public class OleDbConnection
+    public class OleDbConnection : IDisposable
     {
         internal SqliteConnection sqlite;
 
@@ -48,6 +48,14 @@ namespace System.Data.OleDb
         public void Close()
         {
             sqlite.Close();
+        }
+
+        /// <summary>
+        /// Closes like Close, also with a reader still open.
+        /// </summary>
+        public void Dispose()
+        {
+            sqlite.Dispose();
         }
 
         public OleDbCommand CreateCommand()
@@ -128,12 +136,6 @@ namespace System.Data.OleDb
             sql = Regex.Replace(sql, @"\bLEN\s*\(", "length(", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"@@Identity", "last_insert_rowid()", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\btext\s*\(\s*\d+\s*\)", "$0 COLLATE NOCASE", RegexOptions.IgnoreCase);
-            sql = sql.Trim();
-            // A closing parenthesis at the end with no opening one is a slip that Jet lets pass.
-            if (sql.EndsWith(")") && sql.Split('(').Length < sql.Split(')').Length)
-            {
-                sql = sql.Substring(0, sql.Length - 1);
-            }
             SqliteCommand befehl = new SqliteCommand(sql, connection.sqlite);
             if (Transaction != null)
             {

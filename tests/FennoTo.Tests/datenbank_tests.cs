@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using FennoTo.etat_klassen;
 using FennoTo.etat_dbl;
@@ -49,6 +50,12 @@ namespace FennoTo.Tests
 
             Assert.DoesNotContain(kostenstellendaten.getkostenstellenliste(), k => k.Id == zeta.Id);
             Assert.Equal(0, buchungsdaten.getbuchungsliste().Single().Id_kostenstelle);
+
+            // Eine von Hand angelegte Zeile ohne Gruppe bricht das Lesen ab, sperrt aber nichts
+            testdatenbank.abfrage("INSERT INTO tbl_kostenstellen (Bezeichnung) VALUES ('ohne Gruppe')");
+            Assert.Throws<InvalidCastException>(() => kostenstellendaten.getkostenstellenliste());
+            testdatenbank.abfrage("UPDATE tbl_kostenstellen SET id_gruppe = 0 WHERE id_gruppe IS NULL");
+            Assert.Contains(kostenstellendaten.getkostenstellenliste(), k => k.Bezeichnung == "ohne Gruppe");
         }
 
         [Fact]
@@ -158,7 +165,8 @@ namespace FennoTo.Tests
         {
             testdatenbank.neu();
             userdaten.createuser(new user(true, "hans", 0, false, false));
-            user hans = userdaten.userliste().Single(u => u.Username == "hans");
+            BindingList<user> liste = userdaten.userliste();
+            user hans = liste.Single(u => u.Username == "hans");
             Assert.True(userdaten.istpwleer(hans.Userid));
             Assert.False(userdaten.username_isnew("hans"));
             Assert.True(userdaten.username_isnew("otto"));
@@ -168,8 +176,11 @@ namespace FennoTo.Tests
             Assert.True(userdaten.checkpwd(hans.Userid, "geheim"));
             Assert.False(userdaten.checkpwd(hans.Userid, "falsch"));
 
+            string eigenschaft = null;
+            liste.ListChanged += (sender, e) => eigenschaft = e.PropertyDescriptor?.Name;
             hans.Admin = true;
             hans.Kostenstellen_verw = true;
+            Assert.Equal("Kostenstellen_verw", eigenschaft);
             userdaten.updateuser(hans);
             user geaendert = userdaten.userliste().Single(u => u.Username == "hans");
             Assert.True(geaendert.Admin && geaendert.Kostenstellen_verw);

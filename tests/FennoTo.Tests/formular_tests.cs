@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using FennoTo.etat_klassen;
 using FennoTo.Frm_kostenstelle;
@@ -42,6 +44,21 @@ namespace FennoTo.Tests
             Assert.Null(einstellungen.Benutzer);
             Assert.Equal(2, anmelden(""));
             Assert.Equal("admin", einstellungen.Benutzer.Username);
+        }
+
+        [Fact]
+        public void start_ohne_datenbank_endet_bei_abbruch_der_ordnerwahl()
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FennoTo.exe") + "\"");
+            info.WorkingDirectory = testdatenbank.ordner();
+            info.UseShellExecute = false;
+            Process fennoto = Process.Start(info);
+            Process.Start("xdotool", "search --sync --name \"Browse For Folder\" windowfocus --sync key Escape").WaitForExit();
+
+            bool beendet = fennoto.WaitForExit(20000);
+            if (!beendet) { fennoto.Kill(); }
+            Assert.True(beendet);
+            Assert.Equal(1, fennoto.ExitCode);
         }
 
         [Fact]
