@@ -53,7 +53,8 @@ namespace FennoTo.Tests
             info.WorkingDirectory = testdatenbank.ordner();
             info.UseShellExecute = false;
             Process fennoto = Process.Start(info);
-            Process.Start("xdotool", "search --sync --name \"Browse For Folder\" windowfocus --sync key Escape").WaitForExit();
+            // Escape erst, wenn der Dialog seine Knöpfe zeigt; vorher geht die Taste verloren
+            Process.Start("xdotool", "search --sync --onlyvisible --name \"^Cancel$\" search --sync --name \"Browse For Folder\" windowfocus --sync key Escape").WaitForExit();
 
             bool beendet = fennoto.WaitForExit(20000);
             if (!beendet) { fennoto.Kill(); }
