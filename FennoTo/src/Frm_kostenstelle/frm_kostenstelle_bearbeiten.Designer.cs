@@ -31,9 +31,9 @@ namespace FennoTo.Frm_kostenstelle
 			this.components = new System.ComponentModel.Container();
 			this.listBox1 = new System.Windows.Forms.ListBox();
 			this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.absenzenartLöschenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.abenzenartBearbeitenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.btn_new_absart = new System.Windows.Forms.Button();
+			this.kostenstelleLöschenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.kostenstelleBearbeitenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.btn_new_kostenstelle = new System.Windows.Forms.Button();
 			this.btn_close = new System.Windows.Forms.Button();
 			this.kostenstellenGruppeÄndernToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.contextMenuStrip1.SuspendLayout();
@@ -52,35 +52,35 @@ namespace FennoTo.Frm_kostenstelle
 			// contextMenuStrip1
 			// 
 			this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.absenzenartLöschenToolStripMenuItem,
-            this.abenzenartBearbeitenToolStripMenuItem,
+            this.kostenstelleLöschenToolStripMenuItem,
+            this.kostenstelleBearbeitenToolStripMenuItem,
             this.kostenstellenGruppeÄndernToolStripMenuItem});
 			this.contextMenuStrip1.Name = "contextMenuStrip1";
 			this.contextMenuStrip1.Size = new System.Drawing.Size(229, 92);
 			// 
-			// absenzenartLöschenToolStripMenuItem
+			// kostenstelleLöschenToolStripMenuItem
 			// 
-			this.absenzenartLöschenToolStripMenuItem.Name = "absenzenartLöschenToolStripMenuItem";
-			this.absenzenartLöschenToolStripMenuItem.Size = new System.Drawing.Size(228, 22);
-			this.absenzenartLöschenToolStripMenuItem.Text = "Kostenstelle löschen";
-			this.absenzenartLöschenToolStripMenuItem.Click += new System.EventHandler(this.absenzenartLöschenToolStripMenuItem_Click);
+			this.kostenstelleLöschenToolStripMenuItem.Name = "kostenstelleLöschenToolStripMenuItem";
+			this.kostenstelleLöschenToolStripMenuItem.Size = new System.Drawing.Size(228, 22);
+			this.kostenstelleLöschenToolStripMenuItem.Text = "Kostenstelle löschen";
+			this.kostenstelleLöschenToolStripMenuItem.Click += new System.EventHandler(this.kostenstelleLöschenToolStripMenuItem_Click);
 			// 
-			// abenzenartBearbeitenToolStripMenuItem
+			// kostenstelleBearbeitenToolStripMenuItem
 			// 
-			this.abenzenartBearbeitenToolStripMenuItem.Name = "abenzenartBearbeitenToolStripMenuItem";
-			this.abenzenartBearbeitenToolStripMenuItem.Size = new System.Drawing.Size(228, 22);
-			this.abenzenartBearbeitenToolStripMenuItem.Text = "Kostenstelle bearbeiten";
-			this.abenzenartBearbeitenToolStripMenuItem.Click += new System.EventHandler(this.abenzenartBearbeitenToolStripMenuItem_Click);
+			this.kostenstelleBearbeitenToolStripMenuItem.Name = "kostenstelleBearbeitenToolStripMenuItem";
+			this.kostenstelleBearbeitenToolStripMenuItem.Size = new System.Drawing.Size(228, 22);
+			this.kostenstelleBearbeitenToolStripMenuItem.Text = "Kostenstelle bearbeiten";
+			this.kostenstelleBearbeitenToolStripMenuItem.Click += new System.EventHandler(this.kostenstelleBearbeitenToolStripMenuItem_Click);
 			// 
-			// btn_new_absart
+			// btn_new_kostenstelle
 			// 
-			this.btn_new_absart.Location = new System.Drawing.Point(260, 12);
-			this.btn_new_absart.Name = "btn_new_absart";
-			this.btn_new_absart.Size = new System.Drawing.Size(171, 27);
-			this.btn_new_absart.TabIndex = 1;
-			this.btn_new_absart.Text = "Neue Kostenstelle";
-			this.btn_new_absart.UseVisualStyleBackColor = true;
-			this.btn_new_absart.Click += new System.EventHandler(this.btn_new_absart_Click);
+			this.btn_new_kostenstelle.Location = new System.Drawing.Point(260, 12);
+			this.btn_new_kostenstelle.Name = "btn_new_kostenstelle";
+			this.btn_new_kostenstelle.Size = new System.Drawing.Size(171, 27);
+			this.btn_new_kostenstelle.TabIndex = 1;
+			this.btn_new_kostenstelle.Text = "Neue Kostenstelle";
+			this.btn_new_kostenstelle.UseVisualStyleBackColor = true;
+			this.btn_new_kostenstelle.Click += new System.EventHandler(this.btn_new_kostenstelle_Click);
 			// 
 			// btn_close
 			// 
@@ -106,7 +106,7 @@ namespace FennoTo.Frm_kostenstelle
 			this.ClientSize = new System.Drawing.Size(443, 543);
 			this.ControlBox = false;
 			this.Controls.Add(this.btn_close);
-			this.Controls.Add(this.btn_new_absart);
+			this.Controls.Add(this.btn_new_kostenstelle);
 			this.Controls.Add(this.listBox1);
 			this.Name = "frm_kostenstelle_bearbeiten";
 			this.Text = "Kostenstellen";
@@ -118,11 +118,11 @@ namespace FennoTo.Frm_kostenstelle
 		#endregion
 
 		private System.Windows.Forms.ListBox listBox1;
-		private System.Windows.Forms.Button btn_new_absart;
+		private System.Windows.Forms.Button btn_new_kostenstelle;
 		private System.Windows.Forms.Button btn_close;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-		private System.Windows.Forms.ToolStripMenuItem absenzenartLöschenToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem abenzenartBearbeitenToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem kostenstelleLöschenToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem kostenstelleBearbeitenToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem kostenstellenGruppeÄndernToolStripMenuItem;
 	}
 }

@@ -11,7 +11,7 @@ namespace FennoTo.Frm_kostenstelle
 		/// <summary>
 		/// Holds the list last loaded from the database and serves as the list box data source.
 		/// </summary>
-		List<etat_klassen.Kostenstelle> absartliste = new List<etat_klassen.Kostenstelle>();
+		List<etat_klassen.Kostenstelle> kostenstellenliste = new List<etat_klassen.Kostenstelle>();
 		public frm_kostenstelle_bearbeiten()
 		{
 			InitializeComponent();
@@ -22,20 +22,20 @@ namespace FennoTo.Frm_kostenstelle
 		{
 			// Reloading and rebinding after every change keeps the list box in step with the
 			// database.
-			absartliste = etat_dbl.kostenstellendaten.getkostenstellenliste();
-			listBox1.DataSource = absartliste;
+			kostenstellenliste = etat_dbl.kostenstellendaten.getkostenstellenliste();
+			listBox1.DataSource = kostenstellenliste;
 			listBox1.DisplayMember = "Bezeichnung_mit_Gruppe";
 			listBox1.ValueMember = "Id";
 			
 		}
 
-		private void absenzenartLöschenToolStripMenuItem_Click(object sender, EventArgs e)
+		private void kostenstelleLöschenToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			DialogResult result = MessageBox.Show("Wollen Sie die ausgewählte Kostenstelle wirklich löschen?", "Vorsicht!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 			if(result == DialogResult.Yes)
 			{
 				etat_dbl.kostenstellendaten.deletekostenstelle((FennoTo.etat_klassen.Kostenstelle)listBox1.SelectedItem);
-				absartliste = etat_dbl.kostenstellendaten.getkostenstellenliste();
+				kostenstellenliste = etat_dbl.kostenstellendaten.getkostenstellenliste();
 			Anzeige_aktualisieren();
 			}
 			// Resetting the result keeps the form open after a context menu action.
@@ -57,7 +57,7 @@ namespace FennoTo.Frm_kostenstelle
 			Li.SelectedIndex = Li.IndexFromPoint(new Point(e.X, e.Y));
 		}
 
-		private void abenzenartBearbeitenToolStripMenuItem_Click(object sender, EventArgs e)
+		private void kostenstelleBearbeitenToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			frm_kostenstelle_edit frm_ksted = new frm_kostenstelle_edit();
 			etat_klassen.Kostenstelle altekostenstelle = (etat_klassen.Kostenstelle)listBox1.SelectedItem;
@@ -73,7 +73,7 @@ namespace FennoTo.Frm_kostenstelle
 			Anzeige_aktualisieren();
 		}
 
-		private void btn_new_absart_Click(object sender, EventArgs e)
+		private void btn_new_kostenstelle_Click(object sender, EventArgs e)
 		{
 			frm_kostenstelle_edit frm_ksted = new frm_kostenstelle_edit();
 			
