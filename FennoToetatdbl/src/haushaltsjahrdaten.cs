@@ -112,27 +112,26 @@ namespace FennoTo.etat_dbl
                     _hhjid = (int)_cmd.ExecuteScalar();
                     foreach (kst_anzatz _kst in _hh.Kst_ansatz_liste)
                     {
-                        // Amounts are cast to Kostenstelle for the Ist_neu and Changed flags; an
-                        // amount that is neither new nor changed is skipped.
-                        if (((Kostenstelle)_kst).Ist_neu)
+                        // An amount that is neither new nor changed is skipped.
+                        if (_kst.Ist_neu)
                         {
                             _cmd.CommandText = _sql_create_etat;
                             _cmd.Parameters.Clear();
                             _cmd.Parameters.AddWithValue("id_Haushaltsjahr", _hhjid);
-                            _cmd.Parameters.AddWithValue("id_kostenstelle", ((Kostenstelle)_kst).Id);
+                            _cmd.Parameters.AddWithValue("id_kostenstelle", _kst.Id);
                             // The amount is passed as double although it is read back as decimal.
                             _cmd.Parameters.AddWithValue("Summe", (double)_kst.Betrag);
                             _cmd.ExecuteNonQuery();
                         }
                         else
                         {
-                            if (((Kostenstelle)_kst).Changed)
+                            if (_kst.Changed)
                             {
                                 _cmd.CommandText = _sql_update_etat;
                                 _cmd.Parameters.Clear();
                                 _cmd.Parameters.AddWithValue("Summe", (double)_kst.Betrag);
                                 _cmd.Parameters.AddWithValue("id_Haushaltsjahr", _hhjid);
-                                _cmd.Parameters.AddWithValue("id_kostenstelle", ((Kostenstelle)_kst).Id);
+                                _cmd.Parameters.AddWithValue("id_kostenstelle", _kst.Id);
                                 // An update hitting no row means there is no stored amount yet (a
                                 // loaded 0 may be synthetic), so it is inserted instead.
                                 int _anzahlcreate = _cmd.ExecuteNonQuery();
@@ -142,7 +141,7 @@ namespace FennoTo.etat_dbl
                                     _cmd.CommandText = _sql_create_etat;
                                     _cmd.Parameters.Clear();
                                     _cmd.Parameters.AddWithValue("id_Haushaltsjahr", _hhjid);
-                                    _cmd.Parameters.AddWithValue("id_kostenstelle", ((Kostenstelle)_kst).Id);
+                                    _cmd.Parameters.AddWithValue("id_kostenstelle", _kst.Id);
                                     _cmd.Parameters.AddWithValue("Summe", (double)_kst.Betrag);
                                     _cmd.ExecuteNonQuery();
                                 }
@@ -168,24 +167,24 @@ namespace FennoTo.etat_dbl
                     // hier wirds ziemlich gemein!!!
                     foreach (kst_anzatz _kst in _hh.Kst_ansatz_liste)
                     {
-                        if (((Kostenstelle)_kst).Ist_neu)
+                        if (_kst.Ist_neu)
                         {
                             _cmd.CommandText = _sql_create_etat;
                             _cmd.Parameters.Clear();
                             _cmd.Parameters.AddWithValue("id_Haushaltsjahr", _hh.Id);
-                            _cmd.Parameters.AddWithValue("id_kostenstelle", ((Kostenstelle)_kst).Id);
+                            _cmd.Parameters.AddWithValue("id_kostenstelle", _kst.Id);
                             _cmd.Parameters.AddWithValue("Summe", (double)_kst.Betrag);
                             _cmd.ExecuteNonQuery();
                         }
                         else
                         {
-                            if (((Kostenstelle)_kst).Changed)
+                            if (_kst.Changed)
                             {
                                 _cmd.CommandText = _sql_update_etat;
                                 _cmd.Parameters.Clear();
                                 _cmd.Parameters.AddWithValue("Summe", (double)_kst.Betrag);
                                 _cmd.Parameters.AddWithValue("id_Haushaltsjahr", _hh.Id);
-                                _cmd.Parameters.AddWithValue("id_kostenstelle", ((Kostenstelle)_kst).Id);
+                                _cmd.Parameters.AddWithValue("id_kostenstelle", _kst.Id);
                                 int _anzahlcreate = _cmd.ExecuteNonQuery();
                                 // wenn update nicht gefunden wird dan Create!!
                                 if (_anzahlcreate == 0)
@@ -193,7 +192,7 @@ namespace FennoTo.etat_dbl
                                     _cmd.CommandText = _sql_create_etat;
                                     _cmd.Parameters.Clear();
                                     _cmd.Parameters.AddWithValue("id_Haushaltsjahr", _hh.Id);
-                                    _cmd.Parameters.AddWithValue("id_kostenstelle", ((Kostenstelle)_kst).Id);
+                                    _cmd.Parameters.AddWithValue("id_kostenstelle", _kst.Id);
                                     _cmd.Parameters.AddWithValue("Summe", (double)_kst.Betrag);
                                     _cmd.ExecuteNonQuery();
                                 }

@@ -70,7 +70,7 @@ namespace FennoTo.etat_dbl
             _cmd.Parameters.Add(_par_1);
             _cmd.Connection.Open();
             // False when no row with this ID was updated.
-            retu = ((int)_cmd.ExecuteNonQuery() == 1) ? true : false;
+            retu = (_cmd.ExecuteNonQuery() == 1) ? true : false;
             _cmd.Connection.Close();
             return retu;
         }
