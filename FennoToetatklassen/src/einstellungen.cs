@@ -90,9 +90,7 @@ namespace FennoTo.etat_klassen
         /// </summary>
         public static Buchungsart getbuchungsart_from_id(int _id)
         {
-            Buchungsart erg;
-            erg = buchungsartliste.Find(ByID(_id));
-            return erg;
+            return buchungsartliste.Find(ByID(_id));
         }
 
         static Predicate<Kostenstelle> KByID(int ID)
@@ -105,9 +103,7 @@ namespace FennoTo.etat_klassen
 
         public static Kostenstelle getkostenstelle_from_id(int _id)
         {
-            Kostenstelle erg;
-            erg = kostenstellenliste.Find(KByID(_id));
-            return erg;
+            return kostenstellenliste.Find(KByID(_id));
         }
 
         static Predicate<Kstgruppe> KGByID(int ID)
@@ -120,9 +116,7 @@ namespace FennoTo.etat_klassen
 
         public static Kstgruppe getkstgruppe_from_id(int _id)
         {
-            Kstgruppe erg;
-            erg = kstgruppenliste.Find(KGByID(_id));
-            return erg;
+            return kstgruppenliste.Find(KGByID(_id));
         }
 
 
@@ -153,8 +147,7 @@ namespace FennoTo.etat_klassen
                 // appended; for example Dbpfad "D:\\etat" gives "D:\\etat\\etat-db.mdb".
                 string connectionString = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Jet OLEDB:Database Password='DB_PASSWORD_PLACEHOLDER';",
                     dbpfad + "\\etat-db.mdb");
-                OleDbConnection con = new OleDbConnection(connectionString);
-                return con;
+                return new OleDbConnection(connectionString);
             }
         }
 
