@@ -8,7 +8,7 @@ using FennoTo.hilfsmethoden;
 namespace FennoTo.etat_dbl
 {
     /// <summary>
-    /// Data access for bookings in tbl_Booking order by date.
+    /// Data access for bookings in tbl_Buchungen, listed by date.
     /// </summary>
     public static class buchungsdaten
     {
