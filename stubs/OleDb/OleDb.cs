@@ -131,7 +131,7 @@ namespace System.Data.OleDb
         SqliteCommand sqlitebefehl()
         {
             string sql = CommandText;
-            sql = Regex.Replace(sql, @"\bAUTOINCREMENT\b", "INTEGER", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bAUTOINCREMENT\b(.*?)\bPRIMARY\s+KEY\b", "INTEGER$1PRIMARY KEY AUTOINCREMENT", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bLEFT\s*\(([^,()]+),", "substr($1, 1,", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bLEN\s*\(", "length(", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"@@Identity", "last_insert_rowid()", RegexOptions.IgnoreCase);

@@ -158,6 +158,11 @@ namespace FennoTo.Tests
 
             Assert.Equal(1250.75m, haushaltsjahrdaten.gethaushaltsjahre()[0].Kst_ansatz_liste[0].Betrag);
             Assert.Equal("1", testdatenbank.abfrage("SELECT COUNT(*) FROM tbl_Etat"));
+
+            // Eine neue Kostenstelle erbt nicht den Ansatz einer gelöschten
+            kostenstellendaten.deletekostenstelle(kostenstellendaten.getkostenstellenliste().Single(k => k.Bezeichnung == "Labor"));
+            kostenstellendaten.createkostenstelle(new Kostenstelle("Chemie"));
+            Assert.Equal(0m, haushaltsjahrdaten.gethaushaltsjahre()[0].Kst_ansatz_liste.Single(k => k.Bezeichnung == "Chemie").Betrag);
         }
 
         [Fact]
